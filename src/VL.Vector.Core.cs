@@ -89,7 +89,7 @@ namespace VL.Vector.Core
 
         public override string ToString()
         {
-            return "[" + string.Join(", ", ((IEnumerable<T>) Data).Select(item => item.ToString())) + "]";
+            return "[" + string.Join(", ", Data.Select(item => item.ToString())) + "]";
         }
     }
 }
